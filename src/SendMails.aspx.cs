@@ -4,6 +4,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Net.Mail;
 using System.Net;
+using System.Configuration;
 
 public partial class Forms_SendMails : System.Web.UI.Page
 {
@@ -12,7 +13,7 @@ public partial class Forms_SendMails : System.Web.UI.Page
     /// </summary>
     protected void Page_Load(object sender, EventArgs e)
     {
-        SmtpClient sm = new SmtpClient("203.0.113.10", 25);
+        SmtpClient sm = new SmtpClient(ConfigurationManager.AppSettings["SmtpHost"], 25);
         sm.Credentials = new NetworkCredential("notification@mail.example", "<SMTP_PASSWORD>");
         MailMessage msg = new MailMessage();
         msg.From = new MailAddress("notify@mail.example");

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="SendMails.aspx.cs" Inherits="Forms_SendMails" %>
